@@ -30,6 +30,7 @@ namespace Binary_Clock
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.ToolStripMenuItem bethanyToolStripMenuItem;
+		private Font fHourOn = new Font("Palatino Linotype", 12, FontStyle.Bold);
 		
 		public Illuminati_Face()
 		{
@@ -136,7 +137,7 @@ namespace Binary_Clock
 			{
 				lHour.ForeColor = cColor;
 				lHour.Visible = true;
-				lHour.Font = new Font("Palatino Linotype", 12, FontStyle.Bold);
+				lHour.Font = fHourOn;
 			}
 			else
 				lHour.Visible = false;	
@@ -178,12 +179,12 @@ namespace Binary_Clock
 				b.Color = Color.Red;
 			else
 				b.Color = Color.Gray;
-			g.FillEllipse(b,xPos+41,yPos+189,size,size);
+			g.FillEllipse(b,xPos+212,yPos+189,size,size);
 			if (b32)
 				b.Color = Color.Red;
 			else
 				b.Color = Color.Gray;
-			g.FillEllipse(b,xPos+212,yPos+189,size,size);
+			g.FillEllipse(b,xPos+41,yPos+189,size,size);
 			return true;
 			
 		}
