@@ -35,7 +35,7 @@ namespace Binary_Clock.Tests
 		static void AssertBits(Form form, int value, string[] labels)
 		{
 			for (int i = 0; i < labels.Length; i++)
-				Assert.True(((value >> i) & 1) == 1 == ((Label)Field(form, labels[i])).Visible, labels[i] + " for " + value);
+				Assert.True((((value >> i) & 1) == 1) == ((Label)Field(form, labels[i])).Visible, labels[i] + " for " + value);
 		}
 
 		static int Hour12(DateTime time)
