@@ -14,14 +14,14 @@ namespace Binary_Clock
 		private System.Windows.Forms.Label lHour2;
 		private System.Windows.Forms.Label lHour1;
 		private System.Windows.Forms.Label lHour4;
-		private System.Windows.Forms.Label lminute2;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label lMinute2;
+		private System.Windows.Forms.Label lMinute4;
+		private System.Windows.Forms.Label lMinute8;
+		private System.Windows.Forms.Label lMinute16;
+		private System.Windows.Forms.Label lMinute32;
 		private System.Windows.Forms.Timer tClock;
 		private System.Windows.Forms.PictureBox pClock;
-		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label lMinute1;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem skinsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem iDICToolStripMenuItem;
@@ -230,14 +230,14 @@ namespace Binary_Clock
 			this.lHour2 = new System.Windows.Forms.Label();
 			this.lHour1 = new System.Windows.Forms.Label();
 			this.lHour4 = new System.Windows.Forms.Label();
-			this.lminute2 = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label3 = new System.Windows.Forms.Label();
-			this.label4 = new System.Windows.Forms.Label();
+			this.lMinute2 = new System.Windows.Forms.Label();
+			this.lMinute4 = new System.Windows.Forms.Label();
+			this.lMinute8 = new System.Windows.Forms.Label();
+			this.lMinute16 = new System.Windows.Forms.Label();
+			this.lMinute32 = new System.Windows.Forms.Label();
 			this.tClock = new System.Windows.Forms.Timer(this.components);
 			this.pClock = new System.Windows.Forms.PictureBox();
-			this.label6 = new System.Windows.Forms.Label();
+			this.lMinute1 = new System.Windows.Forms.Label();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.skinsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.iDICToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -290,55 +290,55 @@ namespace Binary_Clock
 			this.lHour4.TabIndex = 3;
 			this.lHour4.Text = "IV";
 			// 
-			// lminute2
+			// lMinute2
 			// 
-			this.lminute2.BackColor = System.Drawing.Color.Transparent;
-			this.lminute2.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.lminute2.Location = new System.Drawing.Point(151, 79);
-			this.lminute2.Name = "lminute2";
-			this.lminute2.Size = new System.Drawing.Size(14, 16);
-			this.lminute2.TabIndex = 8;
-			this.lminute2.Text = "2";
+			this.lMinute2.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute2.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute2.Location = new System.Drawing.Point(151, 79);
+			this.lMinute2.Name = "lMinute2";
+			this.lMinute2.Size = new System.Drawing.Size(14, 16);
+			this.lMinute2.TabIndex = 8;
+			this.lMinute2.Text = "2";
 			// 
-			// label1
+			// lMinute4
 			// 
-			this.label1.BackColor = System.Drawing.Color.Transparent;
-			this.label1.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.label1.Location = new System.Drawing.Point(151, 119);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(14, 16);
-			this.label1.TabIndex = 9;
-			this.label1.Text = "4";
+			this.lMinute4.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute4.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute4.Location = new System.Drawing.Point(151, 119);
+			this.lMinute4.Name = "lMinute4";
+			this.lMinute4.Size = new System.Drawing.Size(14, 16);
+			this.lMinute4.TabIndex = 9;
+			this.lMinute4.Text = "4";
 			// 
-			// label2
+			// lMinute8
 			// 
-			this.label2.BackColor = System.Drawing.Color.Transparent;
-			this.label2.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.label2.Location = new System.Drawing.Point(151, 159);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(14, 16);
-			this.label2.TabIndex = 10;
-			this.label2.Text = "8";
+			this.lMinute8.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute8.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute8.Location = new System.Drawing.Point(151, 159);
+			this.lMinute8.Name = "lMinute8";
+			this.lMinute8.Size = new System.Drawing.Size(14, 16);
+			this.lMinute8.TabIndex = 10;
+			this.lMinute8.Text = "8";
 			// 
-			// label3
+			// lMinute16
 			// 
-			this.label3.BackColor = System.Drawing.Color.Transparent;
-			this.label3.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.label3.Location = new System.Drawing.Point(199, 200);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(23, 16);
-			this.label3.TabIndex = 11;
-			this.label3.Text = "16";
+			this.lMinute16.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute16.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute16.Location = new System.Drawing.Point(199, 200);
+			this.lMinute16.Name = "lMinute16";
+			this.lMinute16.Size = new System.Drawing.Size(23, 16);
+			this.lMinute16.TabIndex = 11;
+			this.lMinute16.Text = "16";
 			// 
-			// label4
+			// lMinute32
 			// 
-			this.label4.BackColor = System.Drawing.Color.Transparent;
-			this.label4.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.label4.Location = new System.Drawing.Point(66, 201);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(22, 14);
-			this.label4.TabIndex = 12;
-			this.label4.Text = "32";
+			this.lMinute32.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute32.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute32.Location = new System.Drawing.Point(66, 201);
+			this.lMinute32.Name = "lMinute32";
+			this.lMinute32.Size = new System.Drawing.Size(22, 14);
+			this.lMinute32.TabIndex = 12;
+			this.lMinute32.Text = "32";
 			// 
 			// tClock
 			// 
@@ -355,15 +355,15 @@ namespace Binary_Clock
 			this.pClock.TabStop = false;
 			this.pClock.Paint += new System.Windows.Forms.PaintEventHandler(this.pClock_Paint);
 			// 
-			// label6
+			// lMinute1
 			// 
-			this.label6.BackColor = System.Drawing.Color.Transparent;
-			this.label6.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.label6.Location = new System.Drawing.Point(151, 25);
-			this.label6.Name = "label6";
-			this.label6.Size = new System.Drawing.Size(14, 16);
-			this.label6.TabIndex = 14;
-			this.label6.Text = "1";
+			this.lMinute1.BackColor = System.Drawing.Color.Transparent;
+			this.lMinute1.Font = new System.Drawing.Font("Symbol", 7.8F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+			this.lMinute1.Location = new System.Drawing.Point(151, 25);
+			this.lMinute1.Name = "lMinute1";
+			this.lMinute1.Size = new System.Drawing.Size(14, 16);
+			this.lMinute1.TabIndex = 14;
+			this.lMinute1.Text = "1";
 			// 
 			// contextMenuStrip1
 			// 
@@ -401,12 +401,12 @@ namespace Binary_Clock
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(288, 275);
 			this.ContextMenuStrip = this.contextMenuStrip1;
-			this.Controls.Add(this.label6);
-			this.Controls.Add(this.label4);
-			this.Controls.Add(this.label3);
-			this.Controls.Add(this.label2);
-			this.Controls.Add(this.label1);
-			this.Controls.Add(this.lminute2);
+			this.Controls.Add(this.lMinute1);
+			this.Controls.Add(this.lMinute32);
+			this.Controls.Add(this.lMinute16);
+			this.Controls.Add(this.lMinute8);
+			this.Controls.Add(this.lMinute4);
+			this.Controls.Add(this.lMinute2);
 			this.Controls.Add(this.lHour4);
 			this.Controls.Add(this.lHour1);
 			this.Controls.Add(this.lHour2);
