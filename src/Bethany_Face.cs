@@ -23,7 +23,7 @@ namespace Binary_Clock
 		private System.Windows.Forms.PictureBox pClock;
 		private System.Windows.Forms.Label lMinute1;
 		private System.Windows.Forms.ContextMenuStrip cmRightClick;
-		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem mSkins;
 		private System.Windows.Forms.ToolStripMenuItem mIlluminatiFace;
 		private System.Windows.Forms.ToolStripMenuItem mIDICFace;
 		private System.Windows.Forms.ToolStripMenuItem v004ToolStripMenuItem;
@@ -52,7 +52,7 @@ namespace Binary_Clock
 			System.GC.Collect();
 		}
 		
-		private void Form2_Load(object sender, System.EventArgs e)
+		private void Bethany_Face_Load(object sender, System.EventArgs e)
 		{
 			Rectangle rRect = new Rectangle(0, 0, 300, 310);
 			tClock.Start();
@@ -190,7 +190,7 @@ namespace Binary_Clock
 			this.pClock = new System.Windows.Forms.PictureBox();
 			this.lMinute1 = new System.Windows.Forms.Label();
 			this.cmRightClick = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.mSkins = new System.Windows.Forms.ToolStripMenuItem();
 			this.mIlluminatiFace = new System.Windows.Forms.ToolStripMenuItem();
 			this.mIDICFace = new System.Windows.Forms.ToolStripMenuItem();
 			this.v004ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -326,19 +326,19 @@ namespace Binary_Clock
 			// cmRightClick
 			// 
 			this.cmRightClick.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.ToolStripMenuItem1,
+				this.mSkins,
 				this.v004ToolStripMenuItem});
 			this.cmRightClick.Name = "cmRightClick";
 			this.cmRightClick.Size = new System.Drawing.Size(129, 48);
 			// 
-			// ToolStripMenuItem1
+			// mSkins
 			// 
-			this.ToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.mSkins.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.mIlluminatiFace,
 				this.mIDICFace});
-			this.ToolStripMenuItem1.Name = "ToolStripMenuItem1";
-			this.ToolStripMenuItem1.Size = new System.Drawing.Size(123, 22);
-			this.ToolStripMenuItem1.Text = "Skins";
+			this.mSkins.Name = "mSkins";
+			this.mSkins.Size = new System.Drawing.Size(123, 22);
+			this.mSkins.Text = "Skins";
 			// 
 			// mIlluminatiFace
 			// 
@@ -383,7 +383,7 @@ namespace Binary_Clock
 			this.MinimizeBox = false;
 			this.Name = "Bethany_Face";
 			this.Text = "Binary Clock";
-			this.Load += new System.EventHandler(this.Form2_Load);
+			this.Load += new System.EventHandler(this.Bethany_Face_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pClock)).EndInit();
 			this.cmRightClick.ResumeLayout(false);
 			this.ResumeLayout(false);

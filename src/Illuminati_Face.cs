@@ -53,7 +53,7 @@ namespace Binary_Clock
 			System.GC.Collect();
 		}
 		
-		private void Form2_Load(object sender, System.EventArgs e)
+		private void Illuminati_Face_Load(object sender, System.EventArgs e)
 		{
 			Rectangle rRect = new Rectangle(0, 0, 300, 310);
 			tClock.Start();
@@ -418,7 +418,7 @@ namespace Binary_Clock
 			this.MinimizeBox = false;
 			this.Name = "Illuminati_Face";
 			this.Text = "Illuminati";
-			this.Load += new System.EventHandler(this.Form2_Load);
+			this.Load += new System.EventHandler(this.Illuminati_Face_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pClock)).EndInit();
 			this.contextMenuStrip1.ResumeLayout(false);
 			this.ResumeLayout(false);
