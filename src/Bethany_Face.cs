@@ -86,10 +86,10 @@ namespace Binary_Clock
 			bHour = System.Convert.ToByte(DateTime.Now.Hour);
 			if (bHour > 12)
 				bHour = ((byte)(bHour - 12));
-			bool bHourBit0 = System.Convert.ToBoolean(bHour & System.Convert.ToByte(1));
-			bool bHourBit1 = System.Convert.ToBoolean(bHour & System.Convert.ToByte(2));
-			bool bHourBit2 = System.Convert.ToBoolean(bHour & System.Convert.ToByte(4));
-			bool bHourBit3 = System.Convert.ToBoolean(bHour & System.Convert.ToByte(8));
+			bool bHourBit0 = System.Convert.ToBoolean(bHour & 1);
+			bool bHourBit1 = System.Convert.ToBoolean(bHour & 2);
+			bool bHourBit2 = System.Convert.ToBoolean(bHour & 4);
+			bool bHourBit3 = System.Convert.ToBoolean(bHour & 8);
 			Set_Label(bHourBit0, lHour1, Color.Black);
 			Set_Label(bHourBit1, lHour2, Color.Black);
 			Set_Label(bHourBit2, lHour4, Color.Black);
@@ -105,12 +105,12 @@ namespace Binary_Clock
 		{
 			Byte bMinute;
 			bMinute = System.Convert.ToByte(DateTime.Now.Minute);
-			bool bMinuteBit0 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(1));
-			bool bMinuteBit1 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(2));
-			bool bMinuteBit2 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(4));
-			bool bMinuteBit3 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(8));
-			bool bMinuteBit4 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(16));
-			bool bMinuteBit5 = System.Convert.ToBoolean(bMinute & System.Convert.ToByte(32));
+			bool bMinuteBit0 = System.Convert.ToBoolean(bMinute & 1);
+			bool bMinuteBit1 = System.Convert.ToBoolean(bMinute & 2);
+			bool bMinuteBit2 = System.Convert.ToBoolean(bMinute & 4);
+			bool bMinuteBit3 = System.Convert.ToBoolean(bMinute & 8);
+			bool bMinuteBit4 = System.Convert.ToBoolean(bMinute & 16);
+			bool bMinuteBit5 = System.Convert.ToBoolean(bMinute & 32);
 			Set_Label(bMinuteBit0, lMinute1, Color.Black);
 			Set_Label(bMinuteBit1, lMinute2, Color.Black);
 			Set_Label(bMinuteBit2, lMinute4, Color.Black);
