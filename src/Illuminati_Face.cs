@@ -55,7 +55,6 @@ namespace Binary_Clock
 		
 		private void Illuminati_Face_Load(object sender, System.EventArgs e)
 		{
-			Rectangle rRect = new Rectangle(0, 0, 300, 310);
 			tClock.Start();
 		}
 		
